@@ -1,0 +1,47 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Swaps between two hint objects. The "activated" one shows while the player is inside, and the
+/// "deactivated" one returns 5 seconds after leaving.
+/// </summary>
+public class interruptorTutorial : MonoBehaviour {
+
+    public GameObject explicacionDesactivado;
+    public GameObject explicacionActivado;
+
+    private void Start()
+    {
+        explicacionDesactivado.SetActive(true);
+        explicacionActivado.SetActive(false);
+    }
+
+
+    private void OnTriggerEnter2D(Collider2D cosaQueChoca)
+    {
+        if (cosaQueChoca.tag == "Player")
+        {
+            explicacionDesactivado.SetActive(false);
+            explicacionActivado.SetActive(true);
+        }
+    }
+
+    private void OnTriggerExit2D(Collider2D cosaQueChoca)
+    {
+        if (cosaQueChoca.tag == "Player")
+        {            
+            // Each exit starts its own timer. A restore already pending still runs if the player
+            // re-enters within 5 seconds.
+            StartCoroutine(RestaurarTexto());
+        }
+    }
+
+    private IEnumerator RestaurarTexto()
+    {
+        yield return new WaitForSeconds(5f);
+        explicacionDesactivado.SetActive(true);
+        explicacionActivado.SetActive(false);
+    }
+
+}
