@@ -5,6 +5,10 @@ public class desactivarEscudoFuerza : MonoBehaviour {
     public GameObject escudoFuerza;
     private CircleCollider2D miCollider;
 
+    private void Start() {
+        miCollider = gameObject.GetComponent<CircleCollider2D>();
+    }
+
     //Método el cual al cabo de un tiempo, desactiva el componente "CircleCollider2D"
     private void OnTriggerEnter2D(Collider2D cosaQueChoca) {
         if (cosaQueChoca.tag == "itemEscudoFuerza") {
