@@ -108,6 +108,9 @@ public class reglasTests : escena {
         GameObject[] mensajes = { manager.ranciusBeginner = Objeto("beginner"), manager.ranciusMedium = Objeto("medium"), manager.ranciusExpert = Objeto("expert") };
         foreach ((int puntos, int cual) in new[] { (0, 0), (4500, 0), (4501, 1), (9000, 1), (9001, 2) }) {
             datos.puntuacionJugador = puntos;
+            foreach (GameObject m in mensajes) {
+                m.SetActive(false);
+            }
             manager.MostrarRancius();
             Assert.Equal(new[] { cual }, Enumerable.Range(0, 3).Where(i => mensajes[i].activeSelf));
         }

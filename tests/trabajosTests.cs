@@ -72,6 +72,7 @@ public class trabajosTests : escena {
         // 1.5 s, la espera del fundido (0.5 s) y 1 s mas
         n.Jugar("140");
         Assert.Equal(3, n.jugador.transform.position.x);
+        Assert.Equal(1, GameObject.Find("fundido").GetComponent<Image>().color.a);
         n.Jugar("12");
         Assert.Equal(Vector3.zero, n.jugador.transform.position);
         Assert.Equal(100, n.estado.salud);
@@ -217,10 +218,10 @@ public class trabajosTests : escena {
         nivel n = Nivel(enemigos: true);
         n.moneda.SetActive(false);
         ignacioComportamiento ic = Ignacio(n);
-        n.Jugar("255");
+        n.Jugar("270");
         Assert.Contains("ataque", n.ignacio.GetComponent<Animator>().triggers);
         Assert.Equal(0, Cuantos("gritoSordo(Clone)"));
-        n.Jugar("40");
+        n.Jugar("25");
         Assert.Equal(1, Cuantos("gritoSordo(Clone)"));
         n.Jugar("100");
         Assert.Equal(80, n.estado.salud);
@@ -381,7 +382,9 @@ public class trabajosTests : escena {
         Assert.True(otro != null);
         n.Jugar("2");
         Assert.True(enemigo == null && otro == null && enemigoDos == null);
-        n.Jugar("125");
+        n.Jugar("115");
+        Assert.True(destructor.activeSelf);
+        n.Jugar("10");
         Assert.False(destructor.activeSelf);
         n.Jugar("100");
         Assert.True(imagen.activeSelf && bonus.itemActivo);
@@ -745,6 +748,8 @@ public class trabajosTests : escena {
     public void Trabajo17_PanelesDelMenu() {
         string[] nombres = { "miCuadroTexto", "yaLoHeLeido", "novedadesVersion", "botonA", "botonB", "botonC", "botonD", "botonE", "botonF" };
         Dictionary<string, GameObject> paneles = nombres.ToDictionary(x => x, x => Objeto(x));
+        paneles["miCuadroTexto"].SetActive(false);
+        paneles["yaLoHeLeido"].SetActive(false);
         elCuadroTexto abrir = Objeto("abrir").AddComponent<elCuadroTexto>();
         restablecerBotones cerrar = Objeto("cerrar").AddComponent<restablecerBotones>();
         foreach (string x in nombres) {
@@ -765,6 +770,8 @@ public class trabajosTests : escena {
         email.botonDos = Objeto("dos");
         email.botonMail = new AudioClip { name = "mail" };
         email.volver = new AudioClip { name = "volver" };
+        email.miEmail.SetActive(false);
+        email.botonDos.SetActive(false);
         email.MostrarEmail();
         Assert.True(email.miEmail.activeSelf && email.botonDos.activeSelf);
         Assert.False(email.miPanel.activeSelf || email.botonUno.activeSelf);
@@ -809,6 +816,7 @@ public class trabajosTests : escena {
             script_Idioma idioma = Objeto("idioma").AddComponent<script_Idioma>();
             idioma.objeto_spanish = Objeto("spanish");
             idioma.objeto_english = Objeto("english");
+            idioma.objeto_spanish.SetActive(false);
             Host.Frame();
             Assert.True(idioma.objeto_spanish.activeSelf);
             Assert.False(idioma.objeto_english.activeSelf);
