@@ -113,7 +113,7 @@ public class nivel {
     }
 
     // Un hijo en la posicion y el giro (en z) dados respecto a su padre
-    static GameObject Hijo(string nombre, GameObject padre, float x = 0, float y = 0, float giro = 0) {
+    public static GameObject Hijo(string nombre, GameObject padre, float x = 0, float y = 0, float giro = 0) {
         GameObject hijo = new GameObject(nombre);
         hijo.transform.parent = padre.transform;
         hijo.transform.localPosition = new Vector3(x, y, 0);

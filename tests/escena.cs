@@ -31,12 +31,6 @@ public abstract class escena {
         return g;
     }
 
-    protected static GameObject Hijo(string nombre, GameObject padre) {
-        GameObject hijo = new GameObject(nombre);
-        hijo.transform.parent = padre.transform;
-        return hijo;
-    }
-
     protected static int Cuantos(string nombre) => Host.Scene().Count(g => g.name == nombre);
 
     protected static void Mover(GameObject g, float x, float y) => g.transform.position = new Vector3(x, y, 0);

@@ -135,7 +135,7 @@ public class reglasTests : escena {
     public void JerryAgradeceSegunLoQueQuedaTrasLos500() {
         foreach ((int antes, bool contento) in new[] { (999, false), (1000, true) }) {
             nivel n = Nivel();
-            Hijo("barraSalud", Objeto("CanvasJerry")).AddComponent<UnityEngine.UI.Image>();
+            nivel.Hijo("barraSalud", Objeto("CanvasJerry")).AddComponent<UnityEngine.UI.Image>();
             GameObject gracias500 = Objeto("jerryAgradece500"), gracias = Objeto("jerryAgradece");
             jerryComportamiento jerry = Objeto("jerry", 10, 0, 0.5f).AddComponent<jerryComportamiento>();
             jerry.bolsaMonedas = Objeto("bolsa");

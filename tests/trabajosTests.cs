@@ -155,7 +155,7 @@ public class trabajosTests : escena {
         n.Jugar("50");
         Assert.Equal(8, n.control.velocidad);
 
-        GameObject escudo = Hijo("escudoFuerza", n.jugador);
+        GameObject escudo = nivel.Hijo("escudoFuerza", n.jugador);
         escudo.AddComponent<CircleCollider2D>().radius = 2;
         escudo.AddComponent<SpriteRenderer>();
         escudoFuerza fuerza = escudo.AddComponent<escudoFuerza>();
@@ -252,8 +252,8 @@ public class trabajosTests : escena {
         ignatius.AddComponent<Rigidbody2D>();
         ignatius.AddComponent<Animator>();
         ignatius.AddComponent<AudioSource>();
-        Hijo("disparador", ignatius).transform.localPosition = new Vector3(-1.5f, -1.5f, 0);
-        GameObject dania = Hijo("dania", ignatius);
+        nivel.Hijo("disparador", ignatius, -1.5f, -1.5f);
+        GameObject dania = nivel.Hijo("dania", ignatius);
         dania.AddComponent<CircleCollider2D>().radius = 0.4f;
         dania.AddComponent<ignatiusDamage>().damage = 15;
         ignatius.AddComponent<ignatiusDisparo>().prefabDisparo = Host.Prefab("bolaFuego");
@@ -348,7 +348,7 @@ public class trabajosTests : escena {
     public void Trabajo09_PlataformaBonus() {
         nivel n = Nivel();
         GameObject item = Objeto("plataforma", 10, 0, 0.5f);
-        GameObject imagen = Hijo("imagen", item);
+        GameObject imagen = nivel.Hijo("imagen", item);
         imagen.AddComponent<CapsuleCollider2D>();
         GameObject destructor = Objeto("destructor", 30, 10);
         destructor.AddComponent<CapsuleCollider2D>();
@@ -486,7 +486,7 @@ public class trabajosTests : escena {
     [Fact]
     public void Trabajo11_Jerry() {
         nivel n = Nivel();
-        Image barra = Hijo("barraSalud", Objeto("CanvasJerry")).AddComponent<Image>();
+        Image barra = nivel.Hijo("barraSalud", Objeto("CanvasJerry")).AddComponent<Image>();
         GameObject gracias500 = Objeto("jerryAgradece500"), gracias = Objeto("jerryAgradece"), bolsa = Objeto("bolsa");
         GameObject jerry = Objeto("jerry", 10, 0, 0.5f);
         jerry.AddComponent<Animator>();
@@ -661,7 +661,7 @@ public class trabajosTests : escena {
         Assert.Equal("01menu", Host.loadedScene);
 
         GameObject canvas = Objeto("CanvasHud");
-        TextMeshProUGUI texto = Hijo("nombreUsuario", canvas).AddComponent<TextMeshProUGUI>();
+        TextMeshProUGUI texto = nivel.Hijo("nombreUsuario", canvas).AddComponent<TextMeshProUGUI>();
         playerPrefsNombre nombre = canvas.AddComponent<playerPrefsNombre>();
         CultureInfo antes = CultureInfo.CurrentUICulture;
         try {
@@ -698,11 +698,11 @@ public class trabajosTests : escena {
 
         GameObject canvas = Objeto("CanvasHudDos");
         canvas.SetActive(false);
-        GameObject etiqueta = Hijo("PuntosCalveno", canvas);
+        GameObject etiqueta = nivel.Hijo("PuntosCalveno", canvas);
         PuntosCalveno final = etiqueta.AddComponent<PuntosCalveno>();
         final.enlacePuntos = etiqueta.AddComponent<TextMeshProUGUI>();
         final.DatosJugador = datos;
-        TextMeshProUGUI resultado = Hijo("resultado", canvas).AddComponent<TextMeshProUGUI>();
+        TextMeshProUGUI resultado = nivel.Hijo("resultado", canvas).AddComponent<TextMeshProUGUI>();
         canvas.SetActive(true);
         Objeto("final").AddComponent<ponerPuntosAlFinal>();
         Host.Frame();
