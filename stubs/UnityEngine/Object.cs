@@ -70,10 +70,7 @@ namespace UnityEngine {
         public T AddComponent<T>() where T : Component, new() {
             T c = new T { gameObject = this };
             components.Add(c);
-            if (c is MonoBehaviour b && inScene && activeInHierarchy) {
-                b.awoken = true;
-                Host.Send(b, "Awake");
-            }
+            if (c is MonoBehaviour) Host.Awaken(this);
             return c;
         }
 

@@ -40,8 +40,7 @@ namespace UnityEngine {
     public static class Physics2D {
         internal static readonly HashSet<(Collider2D, Collider2D)> contacts = new HashSet<(Collider2D, Collider2D)>();
 
-        static List<Collider2D> Colliders() =>
-            Host.Scene().SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled).ToList();
+        static List<Collider2D> Colliders() => Host.Components<Collider2D>().Where(c => c.enabled).ToList();
 
         // The nearest collider along the ray, leaving out those that hold the origin.
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) {
@@ -59,7 +58,7 @@ namespace UnityEngine {
         }
 
         internal static void Step(float dt) {
-            foreach (Rigidbody2D rb in Host.Scene().SelectMany(g => g.components.OfType<Rigidbody2D>()).ToList()) {
+            foreach (Rigidbody2D rb in Host.Components<Rigidbody2D>()) {
                 rb.transform.position += (Vector3)(rb.velocity * dt);
             }
             List<Collider2D> todos = Colliders();
