@@ -300,9 +300,9 @@ public class jugadorEstado : MonoBehaviour {
 
             DatosJugador.puntuacionJugador = 0;
         }
-        textoPuntos.text = string.Empty + puntos;
-
         puntos = DatosJugador.puntuacionJugador;
+
+        textoPuntos.text = string.Empty + puntos;
 
 
         // Runs on Start and after every death; when offline it shows ranciusConexion and quits

@@ -38,11 +38,11 @@ public class plataforma : MonoBehaviour {
 			if (itemActivo == true) {
 				
 				jugadorEstado.instacia.puntos += 250;
-				jugadorEstado.instacia.RedibujarMonedas();
 
 				// Points are added both to the live HUD state and to DatosJugador, which
 				// PuntosCalveno reads later.
 				DatosJugador.puntuacionJugador += 250;
+				jugadorEstado.instacia.RedibujarMonedas();
 
 				StartCoroutine("EsconderItem");
 				StartCoroutine ("EsconderDestructoresEnemigos");
