@@ -64,7 +64,9 @@ public class trabajosTests : escena {
         Assert.Equal(0.7f, n.barra.fillAmount, 3);
 
         Mover(n.jugador, 3, 0);
-        n.estado.RecibeDamage(70);
+        n.estado.RecibeDamage(90);
+        Assert.Equal(0, n.barra.fillAmount);
+        Assert.Equal(0, n.estado.barraSaludDos.fillAmount);
         Assert.Equal("X2", n.textoVidas.text);
         Assert.True(GameObject.Find("3") == null);
         Assert.False(n.control.enabled);
@@ -109,17 +111,22 @@ public class trabajosTests : escena {
     public void Trabajo04_PuntosYRecogidas() {
         nivel n = Nivel(enemigos: true);
         n.ignacio.SetActive(false);
+        // Puntos que el asset trae de otro nivel
+        n.datos.puntuacionJugador = 120;
+        n.Jugar("");
+        Assert.Equal("120", n.textoPuntos.text);
+        Assert.Equal(120, n.estado.puntos);
         n.Jugar("100");
         Assert.True(n.moneda == null);
-        Assert.Equal(50, n.estado.puntos);
-        Assert.Equal(50, n.datos.puntuacionJugador);
-        Assert.Equal("50", n.textoPuntos.text);
+        Assert.Equal(170, n.estado.puntos);
+        Assert.Equal(170, n.datos.puntuacionJugador);
+        Assert.Equal("170", n.textoPuntos.text);
 
         n.estado.salud = 90;
         Object.Instantiate(Ignacio(n).itemSalud, n.jugador.transform.position, Quaternion.identity);
         n.Jugar("");
         Assert.Equal(100, n.estado.salud);
-        Assert.Equal(60, n.datos.puntuacionJugador);
+        Assert.Equal(180, n.datos.puntuacionJugador);
         Assert.Equal(1f, n.barra.fillAmount);
 
         n.estado.puntos = -10;
@@ -267,8 +274,11 @@ public class trabajosTests : escena {
         n.Jugar("40");
         Assert.Equal(1, Cuantos("bolaFuego(Clone)"));
         Assert.Equal(4, Vector2.Distance(ignatius.transform.position, n.jugador.transform.position), 1);
-        n.Jugar("150");
+        // Llega al jugador y se le sienta encima: su disparador pasa por dentro del jugador
+        n.Jugar("200");
         Assert.Equal(85, n.estado.salud);
+        Assert.Equal(0, Vector2.Distance(ignatius.transform.position, n.jugador.transform.position), 3);
+        Assert.Empty(Host.errors);
 
         estado.RecibeDamage(100);
         n.Jugar("");
@@ -373,6 +383,7 @@ public class trabajosTests : escena {
         Mover(n.jugador, 0, 0);
         n.Jugar("3");
         Assert.Equal(250, n.datos.puntuacionJugador);
+        Assert.Equal(250, n.estado.puntos);
         Assert.Equal("250", n.textoPuntos.text);
         Assert.False(imagen.activeSelf);
         Assert.True(destructor.activeSelf && destructorDos.activeSelf);
@@ -388,6 +399,11 @@ public class trabajosTests : escena {
         Assert.False(destructor.activeSelf);
         n.Jugar("100");
         Assert.True(imagen.activeSelf && bonus.itemActivo);
+        Mover(n.jugador, 10, 0);
+        n.Jugar("2");
+        Assert.Equal(500, n.datos.puntuacionJugador);
+        Assert.Equal(500, n.estado.puntos);
+        Assert.Equal("500", n.textoPuntos.text);
 
         GameObject fundido = Objeto("fundidoDos");
         Image imagenFundido = fundido.AddComponent<Image>();

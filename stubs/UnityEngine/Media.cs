@@ -36,7 +36,9 @@ namespace UnityEngine {
 
 namespace UnityEngine.UI {
     public class Image : MonoBehaviour {
-        public float fillAmount = 1;
+        // Kept within 0..1 as the engine keeps it; a copy keeps it too.
+        [SerializeField] float relleno = 1;
+        public float fillAmount { get => relleno; set => relleno = System.Math.Clamp(value, 0f, 1f); }
         public Color color = new Color(1, 1, 1, 1);
         public Sprite sprite;
     }

@@ -111,6 +111,10 @@ namespace UnityEngine {
         public static T CreateInstance<T>() where T : ScriptableObject, new() => new T { name = typeof(T).Name };
     }
 
+    [AttributeUsage(AttributeTargets.Field)]
+    public class SerializeField : Attribute {
+    }
+
     [AttributeUsage(AttributeTargets.Class)]
     public class CreateAssetMenuAttribute : Attribute {
         public string fileName;

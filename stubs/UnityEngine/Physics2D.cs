@@ -42,7 +42,7 @@ namespace UnityEngine {
 
         static List<Collider2D> Colliders() => Host.Components<Collider2D>().Where(c => c.enabled).ToList();
 
-        // The nearest collider along the ray, leaving out those that hold the origin.
+        // The nearest collider along the ray; one that holds the origin is hit at distance 0.
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) {
             RaycastHit2D hit = new RaycastHit2D { distance = float.MaxValue };
             Vector2 d = direction / direction.magnitude;
@@ -50,8 +50,9 @@ namespace UnityEngine {
                 Vector2 hacia = (Vector2)c.transform.position - origin;
                 float r = c.radio, t = hacia.x * d.x + hacia.y * d.y;
                 float lado2 = hacia.x * hacia.x + hacia.y * hacia.y - t * t;
-                if (hacia.magnitude <= r || t < 0 || lado2 > r * r) continue;
-                float distancia = t - (float)Math.Sqrt(r * r - lado2);
+                bool dentro = hacia.magnitude <= r;
+                if (!dentro && (t < 0 || lado2 > r * r)) continue;
+                float distancia = dentro ? 0 : t - (float)Math.Sqrt(r * r - lado2);
                 if (distancia < hit.distance) hit = new RaycastHit2D { transform = c.transform, collider = c, distance = distancia };
             }
             return hit.collider == null ? default : hit;
