@@ -29,6 +29,8 @@ public class controlJuego2d : MonoBehaviour {
 
 	// JOYSTICK PARA EL MOVIMIENTO DEL MOVIL
 	private float h, v;
+	// Buttons pressed since the last physics step
+	private bool fuego, salto;
 
 	void Start () {
 		miRigidbody = gameObject.GetComponent<Rigidbody2D>();
@@ -37,10 +39,17 @@ public class controlJuego2d : MonoBehaviour {
 		miCollider = gameObject.GetComponent<CapsuleCollider2D> ();
 	}
 
+	// Button presses are read once a frame here and used by the next physics step; none are kept
+	// while the game is paused.
+	void Update () {
+		if (Time.timeScale > 0) {
+			fuego = fuego || CrossPlatformInputManager.GetButtonDown ("Fire1");
+			salto = salto || CrossPlatformInputManager.GetButtonDown ("Jump");
+		}
+	}
+
 	// update utilizado con fisicas
 	void FixedUpdate () {
-		// Axes are read in FixedUpdate, so button presses can be missed or seen twice between
-		// physics steps.
 		h = CrossPlatformInputManager.GetAxis ("Horizontal");
 		v = CrossPlatformInputManager.GetAxis ("Vertical");
 
@@ -67,7 +76,7 @@ public class controlJuego2d : MonoBehaviour {
 		}
 
 		// SALTAR en ataque normal
-		if (CrossPlatformInputManager.GetButtonDown ("Fire1") && Time.time > tUltimoDisparo + ratioDisparo) {
+		if (fuego && Time.time > tUltimoDisparo + ratioDisparo) {
 			// pasar el tiempo del ultimo disparo
 			tUltimoDisparo = Time.time;
 			print ("atacar");
@@ -75,7 +84,7 @@ public class controlJuego2d : MonoBehaviour {
 		}
 
 		// SALTAR ataque dos
-		if (CrossPlatformInputManager.GetButtonDown ("Jump") && Input.GetAxis("Vertical") == 0 && Time.time > tUltimoDisparo + ratioDisparo) {
+		if (salto && v == 0 && Time.time > tUltimoDisparo + ratioDisparo) {
 			// pasar el tiempo del ultimo disparo
 			tUltimoDisparo = Time.time;
 			print ("atacar dos");
@@ -85,7 +94,7 @@ public class controlJuego2d : MonoBehaviour {
 		}
 
 		// salido a la diagonal derecha
-		if (CrossPlatformInputManager.GetButtonDown ("Jump") && Input.GetAxis("Vertical") > 0 && Time.time > tUltimoDisparo + ratioDisparo) {
+		if (salto && v > 0 && Time.time > tUltimoDisparo + ratioDisparo) {
 			// pasar el tiempo del ultimo disparo
 			tUltimoDisparo = Time.time;
 			print ("atacar dos");
@@ -93,12 +102,13 @@ public class controlJuego2d : MonoBehaviour {
 		}
 
 		// salido a la diagonal izquierda
-		if (CrossPlatformInputManager.GetButtonDown ("Jump") && Input.GetAxis("Vertical") < 0 && Time.time > tUltimoDisparo + ratioDisparo) {
+		if (salto && v < 0 && Time.time > tUltimoDisparo + ratioDisparo) {
 			// pasar el tiempo del ultimo disparo
 			tUltimoDisparo = Time.time;
 			print ("atacar tres");
 			AtacarTres();
 		}
+		fuego = salto = false;
     }
 
 	void Atacar () {

@@ -14,9 +14,9 @@ public class escudoFuerzaInicial : MonoBehaviour {
 
     //Método que nos ejecutará la corrutina cuando la booleana del "gestorEstado" sea verdadera.
     void Update() {
-        // Every frame the flag is true starts another run; the flag clears only when a run reaches
-        // its end, 7.5 s after it began.
+        // The flag is cleared as the run starts, so each time it is set starts one run.
         if (jugadorEstado.instacia.escudoDeFuerzaInicial) {
+            jugadorEstado.instacia.escudoDeFuerzaInicial = false;
             StartCoroutine("DeshabilitarComponentes");
         }
     }

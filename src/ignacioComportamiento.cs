@@ -11,6 +11,7 @@ public class ignacioComportamiento : MonoBehaviour
 {
     public int saludStart = 100;
     public float speed;
+    float speedStart;
     Transform target;
     float salud;
     Animator miAnimador;
@@ -43,6 +44,7 @@ public class ignacioComportamiento : MonoBehaviour
     void Start()
     {
         salud = saludStart;
+        speedStart = speed;
         miAnimador = gameObject.GetComponent<Animator>();
         miAudio = gameObject.GetComponent<AudioSource>();
         target = GameObject.FindGameObjectWithTag("Player").GetComponent<Transform>();
@@ -96,20 +98,9 @@ public class ignacioComportamiento : MonoBehaviour
         }
 
 
-        if (puedoDisparar == true) // si ignatiusMod esta en rango (del jugador) debera pararse y disparar
-        {
-            // This zero only lasts until the score table below, which overwrites speed once points
-            // reach 1000, so from then on firing does not stop the movement on the next frame.
-            speed = 0f;
-        }
-        else
-        {
-            speed = speed;
-        }
-
         // Speed by score: 1000 to 1999 gives 4.5, 2000 to 2999 gives 6, and each further 1000 adds
-        // 0.25, up to 9 from 14000 on. Below 1000 speed keeps its value from the previous frame,
-        // which may be the 5 set by the shield or the 0 set while firing.
+        // 0.25, up to 9 from 14000 on. Below 1000 it is the speed given at start.
+        speed = speedStart;
         if (jugadorEstado.instacia.puntos >= 1000 && jugadorEstado.instacia.puntos < 2000) // si tiene o supera los x puntos la velocidad es la X
         {
             // velocidad 4.5
@@ -168,6 +159,16 @@ public class ignacioComportamiento : MonoBehaviour
             speed = 9f;
         }
 
+        if (puedoDisparar == true) // si ignatiusMod esta en rango (del jugador) debera pararse y disparar
+        {
+            // After the score table, so firing stops it whatever the points.
+            speed = 0f;
+        }
+        else
+        {
+            speed = speed;
+        }
+
         // control de giro
         if (transform.position.x > jugador.transform.position.x + 2f) // si la posicion de ignacio esta por delante del jugador (en el eje x), ignacio mirara a la izq (movimiento con respecto al jugador)
         {
@@ -200,8 +201,8 @@ public class ignacioComportamiento : MonoBehaviour
     }
 
     /// <summary>
-    /// Updates puedoDisparar only when the ray's first hit is tagged Player; if a wall is in the
-    /// way, the flag keeps its previous value.
+    /// puedoDisparar is true only when the ray's first hit is tagged Player; a wall in the way
+    /// clears it.
     /// </summary>
     void ComprobacionRayo() // comprueba el raycast que lanza
     {
@@ -235,6 +236,10 @@ public class ignacioComportamiento : MonoBehaviour
             {
                 puedoDisparar = false;
             }
+        }
+        else
+        {
+            puedoDisparar = false;
         }
     }
     // función que le afecta la cantidad de daño que le pasemos

@@ -110,6 +110,10 @@ public class ignatiusDisparo : MonoBehaviour
                 puedoDisparar = false;
             }
         }
+        else
+        {
+            puedoDisparar = false;
+        }
     }
 
 }

@@ -118,9 +118,9 @@ public class jugadorEstado : MonoBehaviour {
 
         if (tiempoEsActivo == true)
         {
-            // In FixedUpdate Time.deltaTime gives the fixed timestep, and with the subtraction
-            // below the net change per step is deltaTime minus 1, so tiempo falls.
-            tiempo += 1 * Time.deltaTime; //cositas del tiempo que empiece a contar que de hacia atrás
+            // In FixedUpdate Time.deltaTime gives the fixed timestep, so tiempo falls by one each
+            // second.
+            tiempo -= 1 * Time.deltaTime; //cositas del tiempo que empiece a contar que de hacia atrás
             // Example: tiempo 3725 gives minutos 2 and horas 1, shown as "1:02"; seconds are not
             // shown.
             int minutos = (int)(tiempo / 60F) % 60; //contador de minutos y lo volvemos en número enter y define la parte entera
@@ -128,7 +128,6 @@ public class jugadorEstado : MonoBehaviour {
             int horas = (int)(tiempo / 3600F) % 24; //contador de horas y lo volvemos en número enter y define la parte entera
 
             string minutosStr = string.Format("{0:0}:{1:00}", horas, minutos);
-            tiempo -= 1;
             textoContador.text = "time: " + minutosStr; //cositas del tiempo que empiece a contar que de hacia atrás 
         }
     }

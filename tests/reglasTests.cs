@@ -26,6 +26,16 @@ public class reglasTests : escena {
             Assert.Equal(caso.ignacio, ic.speed);
             Assert.Equal(caso.grito, grito.velocidad);
         }
+        // Mientras ve al jugador se para, tenga los puntos que tenga, y luego vuelve a su velocidad
+        Mover(n.ignacio, 6.5f, 9.5f);
+        foreach (int puntos in new[] { 1000, 999 }) {
+            n.estado.puntos = puntos;
+            n.Jugar("");
+            Assert.Equal(0, ic.speed);
+        }
+        Mover(n.ignacio, 15, 0);
+        n.Jugar("");
+        Assert.Equal(3, ic.speed);
     }
 
     [Fact]
@@ -51,9 +61,10 @@ public class reglasTests : escena {
             n.Jugar("");
             Assert.Equal(ve, ic.puedoDisparar);
         }
-        // Con otra cosa en medio del rayo no cambia de idea
-        Objeto("muro", 2.5f, 4, 0.5f);
+        // Con otra cosa en medio del rayo deja de verle
         Mover(n.ignacio, 6.5f, 9.5f);
+        n.Jugar("");
+        Objeto("muro", 2.5f, 4, 0.5f);
         n.Jugar("");
         Assert.False(ic.puedoDisparar);
     }

@@ -26,7 +26,8 @@ public class trabajosTests : escena {
         Mover(n.ignacio, 9, 0);
         n.Jugar("d 30");
         Assert.Equal(4.8f, n.jugador.transform.position.x, 3);
-        n.Jugar("f");
+        // La pulsacion se gasta en el siguiente paso de fisicas
+        n.Jugar("f 2");
         GameObject disparo = GameObject.Find("rabano(Clone)");
         Assert.Equal(n.control.disparador.position, disparo.transform.position);
         // Nace tocando al jugador, sigue volando y da a ignacio
@@ -48,7 +49,7 @@ public class trabajosTests : escena {
         Assert.Equal(salida - 2, GameObject.Find("rabano(Clone)").transform.position.x, 3);
 
         n.Jugar("30");
-        n.Jugar("j");
+        n.Jugar("j 2");
         List<Vector3> posiciones = Host.Scene().Where(g => g.name == "rabano(Clone)").Select(g => g.transform.position).ToList();
         Assert.Equal(3, posiciones.Count);
         Assert.Contains(n.control.disparadorDos.position, posiciones);
@@ -98,7 +99,11 @@ public class trabajosTests : escena {
         n.estado.tiempo = 3725;
         n.Jugar("");
         Assert.Equal("time: 1:02", n.textoTiempo.text);
-        n.estado.tiempo = 0.5f;
+        // Un segundo de juego quita uno
+        n.estado.tiempo = 100;
+        n.Jugar("50");
+        Assert.Equal(99, n.estado.tiempo, 3);
+        n.estado.tiempo = 0.01f;
         n.Jugar("");
         Assert.Equal(0, n.estado.salud);
         Assert.False(n.estado.tiempoEsActivo);
@@ -218,6 +223,14 @@ public class trabajosTests : escena {
         Assert.True(inicial.GetComponent<SpriteRenderer>().enabled);
         n.Jugar("10");
         Assert.False(inicial.GetComponent<CircleCollider2D>().enabled);
+        // Una muerte con vidas lo vuelve a mostrar una vez, de 2.5 s a 7.5 s despues
+        n.estado.RecibeDamage(100);
+        n.Jugar("130");
+        Assert.True(inicial.GetComponent<SpriteRenderer>().enabled);
+        n.Jugar("250");
+        Assert.False(inicial.GetComponent<SpriteRenderer>().enabled);
+        n.Jugar("150");
+        Assert.False(inicial.GetComponent<SpriteRenderer>().enabled);
     }
 
     [Fact]
@@ -274,6 +287,12 @@ public class trabajosTests : escena {
         n.Jugar("40");
         Assert.Equal(1, Cuantos("bolaFuego(Clone)"));
         Assert.Equal(4, Vector2.Distance(ignatius.transform.position, n.jugador.transform.position), 1);
+        // Tras un muro deja de verle
+        GameObject muro = Objeto("muro", radio: 0.5f);
+        muro.transform.position = (ignatius.transform.Find("disparador").position + n.jugador.transform.position) / 2;
+        n.Jugar("");
+        Assert.False(ignatius.GetComponent<ignatiusDisparo>().puedoDisparar);
+        Object.Destroy(muro);
         // Llega al jugador y se le sienta encima: su disparador pasa por dentro del jugador
         n.Jugar("200");
         Assert.Equal(85, n.estado.salud);
