@@ -21,8 +21,7 @@ public class PuntosCalveno : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Awake runs before Start, so misPuntos still holds its previous field value when it is saved
-	/// here.
+	/// Awake runs before Start, so misPuntos is taken from DatosJugador here before it is saved.
 	/// </summary>
 	void Awake () {
 		// Objeto que contiene el objeto en primer termino
@@ -31,6 +30,7 @@ public class PuntosCalveno : MonoBehaviour {
 		// Esta a cero matar directamente comprobar
 		if (DatosJugador.puntuacionJugador != 0) {
 			enlacePuntos.text = DatosJugador.puntuacionJugador.ToString ();
+			misPuntos = DatosJugador.puntuacionJugador;
 			PlayerPrefs.SetInt ("_misPuntos", misPuntos);
 
 			// Guardar los cambios

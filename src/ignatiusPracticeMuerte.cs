@@ -36,7 +36,7 @@ public class ignatiusPracticeMuerte : MonoBehaviour
 
             }
         }
-        if (transform.position.x < -26 || transform.position.x > 75)
+        else if (transform.position.x < -26 || transform.position.x > 75)
         {
             instanciar = true;
 

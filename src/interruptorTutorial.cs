@@ -22,6 +22,8 @@ public class interruptorTutorial : MonoBehaviour {
     {
         if (cosaQueChoca.tag == "Player")
         {
+            // A restore still pending from an earlier exit is dropped.
+            StopAllCoroutines();
             explicacionDesactivado.SetActive(false);
             explicacionActivado.SetActive(true);
         }
@@ -31,8 +33,7 @@ public class interruptorTutorial : MonoBehaviour {
     {
         if (cosaQueChoca.tag == "Player")
         {            
-            // Each exit starts its own timer. A restore already pending still runs if the player
-            // re-enters within 5 seconds.
+            // Each exit starts its own timer; entering again within 5 seconds stops it.
             StartCoroutine(RestaurarTexto());
         }
     }

@@ -51,9 +51,9 @@ public class jerryComportamiento : MonoBehaviour
             // Points are taken away without a floor, so they can go below zero.
             jugadorEstado.instacia.puntos -= 500; // jerry le resta 500 monedas al jugador
             DatosJugador.puntuacionJugador -= 500;
-            // The check is made after the 500 have been taken away, so the grateful dialogue needs
-            // 1000 or more before contact.
-            if (DatosJugador.puntuacionJugador >= 500) // si el jugador sobrepasa las 500 monedas le sale otro dialogo (que dependera si tenia mas o menos de 500)
+            // The check is made after the 500 have been taken away, so 0 or more left means the
+            // player had them.
+            if (DatosJugador.puntuacionJugador >= 0) // si el jugador sobrepasa las 500 monedas le sale otro dialogo (que dependera si tenia mas o menos de 500)
             {
                 jerryAgradece500.SetActive(true);
             }
@@ -62,8 +62,8 @@ public class jerryComportamiento : MonoBehaviour
                 jerryAgradece.SetActive(true);
             }
             jugadorEstado.instacia.RedibujarMonedas(); // me redibuja el texto para que se actualice en los 500 puntos restados (sino no me lo actualiza)
-            // Every contact schedules another reset, so touching Jerry again before the timer ends
-            // resets it earlier than expected.
+            // A new contact puts off the reset pending from an earlier one.
+            CancelInvoke("RestaurarJerry");
             Invoke("RestaurarJerry", tiempoRestaurar); //despues de un tiempo me pone a la bolsa de monedas invisible y vida a 25 
         }
     }

@@ -39,8 +39,8 @@ public class jerryPractice : MonoBehaviour
             cosaQueChoca.GetComponent<AudioSource>().PlayOneShot(fraseJerry); // el audio de jerry dice gracias (audio solo cuando es recibido)
             salud = 100f; // la vida a byblos se le sube a 100 (lo necesita para derribar al jugador pero no te suma velocidad)
             RedibujarBarra(); // (se activa el metodo que muestre la barra de salud con cada golpe del jugador a jerry)
-            // Overlapping contacts each queue their own reset, and the first one to fire hides the
-            // bag.
+            // A new contact puts off the reset pending from an earlier one.
+            CancelInvoke("RestaurarJerry");
             Invoke("RestaurarJerry", tiempoRestaurar); //despues de un tiempo me pone a la bolsa de monedas invisible y vida a 25 
         }
     }

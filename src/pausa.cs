@@ -48,7 +48,7 @@ public class pausa : MonoBehaviour {
         // Odd counts pause and even counts resume; the first press (count 1) pauses.
         if (contar1%2 == 0) {
             musicaEscena.gameObject.SetActive(true);
-            gameObject.GetComponent<AudioSource> ().PlayOneShot (botonDePausaIn);
+            gameObject.GetComponent<AudioSource> ().PlayOneShot (botonDePausaOut);
             comprobar = true;
             i1.sprite = Resources.Load<Sprite> ("botonPausa");
             Time.timeScale = 1;
@@ -56,7 +56,7 @@ public class pausa : MonoBehaviour {
 
         } else if (contar1%2 == 1) {
             musicaEscena.gameObject.SetActive(false);
-            gameObject.GetComponent<AudioSource> ().PlayOneShot (botonDePausaOut);
+            gameObject.GetComponent<AudioSource> ().PlayOneShot (botonDePausaIn);
             comprobar = false;
             i1.sprite = Resources.Load<Sprite> ("botonPlay");
             Time.timeScale = 0;

@@ -143,8 +143,8 @@ public class reglasTests : escena {
     }
 
     [Fact]
-    public void JerryAgradeceSegunLoQueQuedaTrasLos500() {
-        foreach ((int antes, bool contento) in new[] { (999, false), (1000, true) }) {
+    public void JerryAgradeceSiTeniaLos500() {
+        foreach ((int antes, bool contento) in new[] { (499, false), (500, true) }) {
             nivel n = Nivel();
             nivel.Hijo("barraSalud", Objeto("CanvasJerry")).AddComponent<UnityEngine.UI.Image>();
             GameObject gracias500 = Objeto("jerryAgradece500"), gracias = Objeto("jerryAgradece");

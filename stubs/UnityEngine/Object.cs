@@ -95,6 +95,8 @@ namespace UnityEngine {
 
         public void Invoke(string methodName, float time) => Host.invokes.Add((this, methodName, Host.tiempo + time));
 
+        public void CancelInvoke(string methodName) => Host.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
+
         public void StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Host.Send(this, methodName));
 
         public void StartCoroutine(IEnumerator routine) {
@@ -102,6 +104,10 @@ namespace UnityEngine {
             Host.Coroutine c = new Host.Coroutine { owner = this, routine = routine };
             Host.coroutines.Add(c);
             Host.Advance(c);
+        }
+
+        public void StopAllCoroutines() {
+            foreach (Host.Coroutine c in Host.coroutines.Where(c => c.owner == this)) c.done = true;
         }
 
         public static void print(object message) => Console.WriteLine(message);
