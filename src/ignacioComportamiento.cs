@@ -65,8 +65,6 @@ public class ignacioComportamiento : MonoBehaviour
         }
         else // si el jugador NO tiene el escudo de fuerza activo
         {
-            speed = speed;
-
             // Three bands by distance: farther than parandoDistancia it closes in, between
             // retiradaDistancia and parandoDistancia it holds still, closer than retiradaDistancia
             // it backs away. A distance exactly equal to either bound matches no branch, so
@@ -163,10 +161,6 @@ public class ignacioComportamiento : MonoBehaviour
         {
             // After the score table, so firing stops it whatever the points.
             speed = 0f;
-        }
-        else
-        {
-            speed = speed;
         }
 
         // control de giro

@@ -51,8 +51,6 @@ public class itemEscudoFuerza : MonoBehaviour {
         escudoFuerza.GetComponent<CircleCollider2D>().enabled = false;
         escudoFuerza.GetComponent<SpriteRenderer>().enabled = false;
         jugadorEstado.instacia.escudoDeFuerza = false;
-        
-        jugadorEstado.instacia.salud = jugadorEstado.instacia.salud;
 
     }
 

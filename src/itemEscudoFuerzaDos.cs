@@ -52,8 +52,6 @@ public class itemEscudoFuerzaDos : MonoBehaviour {
         escudoFuerzaDos.GetComponent<SpriteRenderer>().enabled = false;
         jugadorEstado.instacia.escudoDeFuerza = false;
 
-        jugadorEstado.instacia.salud = jugadorEstado.instacia.salud;
-
     }
 
     void RestaurarItem()
