@@ -10,7 +10,6 @@ public class controlJuego2d : MonoBehaviour {
 	Rigidbody2D miRigidbody;
 	public float velocidad = 5f; 
 	public LayerMask mascara;
-	Vector2 movimiento;
 	public GameObject canvasJugador;
     Animator miAnimador;
 	AudioSource miAudio;
@@ -124,7 +123,7 @@ public class controlJuego2d : MonoBehaviour {
 		// indiciar donde cagan los disparos
 		print ("disparador");
 		// Traerme un objeto al mundo [donde esta, posicion y rotación
-		GameObject nuevoDisparo = Instantiate(prefabDisparo, disparador.position, disparador.rotation);
+		Instantiate(prefabDisparo, disparador.position, disparador.rotation);
 	}
 
 	void AtacarDos () {
@@ -136,7 +135,7 @@ public class controlJuego2d : MonoBehaviour {
 		// Cosas Extras 
 		print ("disparadorDos");
 		// Traerme un objeto al mundo [donde esta, posicion y rotación
-		GameObject nuevoDisparo = Instantiate(prefabDisparo, disparadorDos.position, disparadorDos.rotation);
+		Instantiate(prefabDisparo, disparadorDos.position, disparadorDos.rotation);
 	}
 
 	void AtacarTres () {
@@ -148,7 +147,7 @@ public class controlJuego2d : MonoBehaviour {
 		// Cosas Extras 
 		print ("disparadorTres");
 		// Traerme un objeto al mundo [donde esta, posicion y rotación
-		GameObject nuevoDisparo = Instantiate(prefabDisparo, disparadorTres.position, disparadorTres.rotation);
+		Instantiate(prefabDisparo, disparadorTres.position, disparadorTres.rotation);
 	}
 
 	/// <summary>
