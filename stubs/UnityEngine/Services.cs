@@ -75,6 +75,6 @@ namespace UnityStandardAssets.CrossPlatformInput {
 
     public static class CrossPlatformInputManager {
         public static float GetAxis(string name) => Input.GetAxis(name);
-        public static bool GetButtonDown(string name) => Host.pressed.Contains(name);
+        public static bool GetButtonDown(string name) => Input.GetKeyDown(name);
     }
 }
